@@ -34,6 +34,11 @@ namespace Telvotia
         }
 
     }
+    /// <summary>
+    /// Hands a reply's text to the form method that shows it, through Invoke.
+    /// </summary>
+    public delegate void SetTextCallBack(string text);
+
     public partial class FirstForm : MetroFramework.Forms.MetroForm
     {
         const int BUFFER_SIZE = 1024;
