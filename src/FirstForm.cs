@@ -97,7 +97,9 @@ namespace Telvotia
             skinLabelMsg.Text = "";
 
             // httpApi returns as soon as each request is issued, so this thread ends quickly.
-            // Replies arrive later on callback threads.
+            // Replies arrive later on callback threads, and reach the form through Invoke, which
+            // needs its handle: it is created here, before any reply can come back.
+            CreateHandle();
             Thread second = new Thread(new ThreadStart(updateCheck));
             second.Start();
         }

@@ -18,6 +18,8 @@ namespace Telvotia.Tests
             Config.URL = url;
             Config.BAK_URL = backupUrl;
             FirstForm form = new FirstForm();
+            // The start replies may come back before the window is shown.
+            System.Threading.Thread.Sleep(500);
             form.Show();
             return form;
         }
