@@ -11,7 +11,7 @@ namespace Telvotia.Tests
         [Fact]
         public void OpensWithBlankPageAndNoPaging()
         {
-            Config.URL = "http://127.0.0.1:9/";
+            Config.URL = "http://127.0.0.1:" + SearchApi.FreePort() + "/";
             using (FirstForm form = new FirstForm())
             {
                 form.Show();
