@@ -16,13 +16,13 @@ namespace Telvotia.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                ListView list = (ListView)form.Controls.Find("skinListView1", true)[0];
+                ListView list = SearchApi.Find<ListView>(form, "skinListView1");
                 Assert.Equal(Config.OnePageSize, list.Items.Count);
                 Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.Equal("", item.Text));
-                Assert.False(form.Controls.Find("metroLinkPrev", true)[0].Visible);
-                Assert.False(form.Controls.Find("metroLinkNext", true)[0].Visible);
-                Assert.True(form.Controls.Find("metroLink1", true)[0].Visible);
-                Assert.Equal("", form.Controls.Find("skinLabelMsg", true)[0].Text);
+                Assert.False(SearchApi.Find<Control>(form, "metroLinkPrev").Visible);
+                Assert.False(SearchApi.Find<Control>(form, "metroLinkNext").Visible);
+                Assert.True(SearchApi.Find<Control>(form, "metroLink1").Visible);
+                Assert.Equal("", SearchApi.Find<Control>(form, "skinLabelMsg").Text);
             }
         }
     }
