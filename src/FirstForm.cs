@@ -300,8 +300,18 @@ namespace Telvotia
             // Retrieve the ResponseStream that was set in RespCallback.    
             Stream responseStream = rs.ResponseStream;
 
-            // Read rs.BufferRead to verify that it contains data.    
-            int read = responseStream.EndRead(asyncResult);
+            // Read rs.BufferRead to verify that it contains data. A connection that drops here
+            // drops the reply, and the stream is closed.
+            int read;
+            try
+            {
+                read = responseStream.EndRead(asyncResult);
+            }
+            catch
+            {
+                responseStream.Close();
+                return;
+            }
 
             // UTF-8 yields at most one char per byte, so BUFFER_SIZE chars always hold one chunk.
             if (read > 0)

@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using static Telvotia.Tests.SearchApi;
@@ -177,7 +181,7 @@ namespace Telvotia.Tests
         }
 
         [Fact]
-        public void FailedRequestSwitchesToBackupHost()
+        public void FailedRequestSwitchesToBackupHostAndResetReplyLeavesProgramRunning()
         {
             using (SearchApi api = new SearchApi())
             using (FirstForm form = Open("http://127.0.0.1:" + FreePort() + "/", api.Url))
@@ -185,6 +189,29 @@ namespace Telvotia.Tests
                 Assert.True(Wait(() => Config.URL == api.Url));
                 Search(form, "sample");
                 Assert.True(Wait(() => Rows(form, 20, "Sample Nature Documentary 1080p")));
+            }
+
+            // The program itself, as the test host outlives an exception on a callback thread. Its
+            // first start reply is reset after part of the body.
+            TcpListener resetting = new TcpListener(IPAddress.Loopback, 0);
+            resetting.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)resetting.LocalEndpoint).Port + "/";
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Telvotia.exe") + "\"") { UseShellExecute = false };
+            start.Environment["SEARCHBOX_URL"] = url;
+            start.Environment["SEARCHBOX_BAK_URL"] = url;
+            using (Process program = Process.Start(start))
+            {
+                Assert.True(Wait(resetting.Pending));
+                using (Socket client = resetting.AcceptSocket())
+                {
+                    client.Receive(new byte[4096]);
+                    client.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 1000\r\n\r\n{\"version\":"));
+                    System.Threading.Thread.Sleep(500);
+                    client.LingerState = new LingerOption(true, 0);
+                }
+                resetting.Stop();
+                Assert.False(program.WaitForExit(2000));
+                program.Kill();
             }
         }
     }
