@@ -22,7 +22,7 @@ namespace Telvotia
 
             if (string.IsNullOrEmpty(numberFormat))
             {
-                numberFormat = "N2";
+                numberFormat = "N1";
             }
 
             decimal fileSize = (decimal)size;
@@ -65,9 +65,10 @@ namespace Telvotia
                 suffix = " " + suffix;
             }
 
-            // Always one decimal place, in the current culture when formatProvider is null. For
-            // example 1536 gives "1.5 kB", and 512 gives "512.0B" with no space.
-            return string.Format(formatProvider, "{0:N1}" + suffix + byteName, fileSize);
+            // One decimal place unless numberFormat says otherwise, in the current culture when
+            // formatProvider is null. For example 1536 gives "1.5 kB", and 512 gives "512.0B" with
+            // no space.
+            return string.Format(formatProvider, "{0:" + numberFormat + "}" + suffix + byteName, fileSize);
         }
     }
 }

@@ -22,6 +22,8 @@ namespace Telvotia
         public byte[] BufferRead;
         public WebRequest Request;
         public Stream ResponseStream;
+        // The route that httpApi was called with, as Config.URL may change before the reply.
+        public string Route;
         // Create Decoder for appropriate enconding type.   
         public Decoder StreamDecode = Encoding.UTF8.GetDecoder();
 
@@ -242,6 +244,7 @@ namespace Telvotia
 
             // Put the request into the state object so it can be passed around.   
             rs.Request = objWebRequest;
+            rs.Route = url;
 
             // Issue the async request.   
             IAsyncResult r = objWebRequest.BeginGetResponse(new AsyncCallback(RespCallback), rs);
@@ -343,9 +346,7 @@ namespace Telvotia
                     //  Hand the data to the form.   
                     String strContent;
                     strContent = rs.RequestData.ToString();
-                    // The route is recovered by removing Config.URL from the request URI. Dispatch
-                    // therefore depends on Config.URL being the prefix the request was built with.
-                    FirstForm.mainForm.processApi(rs.Request.RequestUri.ToString().Replace(Config.URL,""),strContent);
+                    FirstForm.mainForm.processApi(rs.Route,strContent);
                 }
 
                 // Close down the response stream.   
@@ -418,10 +419,14 @@ namespace Telvotia
         }
         private void skinListView1_DoubleClick(object sender, EventArgs e)
         {
+            if (skinListView1.SelectedItems[0].SubItems[4].Text == "")
+            {
+                return;
+            }
             Clipboard.SetText("magnet:?xt=urn:btih:"+skinListView1.SelectedItems[0].SubItems[4].Text);
             for (int i = 0; i < skinListView1.Items.Count; i++)
             {
-                skinListView1.Items[i].SubItems[3].Text = "";
+                skinListView1.Items[i].SubItems[3].Text = "点击复制";
             }
             skinListView1.SelectedItems[0].SubItems[3].Text = "已复制";
             
