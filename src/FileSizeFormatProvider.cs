@@ -25,7 +25,7 @@ namespace Telvotia
                 numberFormat = "N1";
             }
 
-            decimal fileSize = (decimal)size;
+            decimal fileSize = size;
             string suffix = null;
 
             // Binary units: the thresholds are 2^60, 2^50, 2^40, 2^30 and 2^20 bytes, then 1024.

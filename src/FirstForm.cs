@@ -247,7 +247,7 @@ namespace Telvotia
             rs.Route = url;
 
             // Issue the async request.   
-            IAsyncResult r = objWebRequest.BeginGetResponse(new AsyncCallback(RespCallback), rs);
+            objWebRequest.BeginGetResponse(new AsyncCallback(RespCallback), rs);
 
             return rs.RequestData.ToString();
         }
@@ -291,7 +291,7 @@ namespace Telvotia
             //  Please note that this state must be the same state   
             //  object that we passed to the BeginRead operation.   
             //  Therefore, we have to pass entire RequestState.   
-            IAsyncResult iarRead = ResponseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE,
+            ResponseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE,
                new AsyncCallback(ReadCallBack), rs);
         }
 
@@ -335,7 +335,7 @@ namespace Telvotia
 
                 // Continue reading data until    
                 // responseStream.EndRead returns 0.   
-                IAsyncResult iarRead = responseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE,
+                responseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE,
                    new AsyncCallback(ReadCallBack), rs);
             }
             else
@@ -344,9 +344,7 @@ namespace Telvotia
                 if (rs.RequestData.Length>0)
                 {
                     //  Hand the data to the form.   
-                    String strContent;
-                    strContent = rs.RequestData.ToString();
-                    FirstForm.mainForm.processApi(rs.Route,strContent);
+                    FirstForm.mainForm.processApi(rs.Route,rs.RequestData.ToString());
                 }
 
                 // Close down the response stream.   
