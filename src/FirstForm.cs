@@ -359,8 +359,8 @@ namespace Telvotia
             this.keyword = this.keyword.Replace("?", "");
             if (this.keyword != "")
             {            
-                // The start offset moves in steps of 20 to match count=20 and Config.OnePageSize.
-                string s = "search?keyword=" + Uri.EscapeDataString(this.keyword) + "&count=20&category=" + getCat() +"&start=" + searchStart.ToString();
+                // One page of Config.OnePageSize results from the start offset.
+                string s = "search?keyword=" + Uri.EscapeDataString(this.keyword) + "&count=" + Config.OnePageSize + "&category=" + getCat() +"&start=" + searchStart.ToString();
                 this.httpApi(s);
             }
         }
@@ -439,7 +439,7 @@ namespace Telvotia
         private void metroLinkPrev_Click(object sender, EventArgs e)
         {
             // Clamped so a page can never start below the first result.
-            this.searchStart -= 20;
+            this.searchStart -= Config.OnePageSize;
             if (this.searchStart < 0)
             {
                 this.searchStart = 0;
@@ -449,7 +449,7 @@ namespace Telvotia
 
         private void metroLinkNext_Click(object sender, EventArgs e)
         {
-            this.searchStart +=20;
+            this.searchStart += Config.OnePageSize;
                 this.doSearch();
         }
 
